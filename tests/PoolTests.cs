@@ -8,9 +8,7 @@ public class PoolTests
 	[Fact]
 	public void ABirdFromThePoolIsHitByAStoneAndSpawnedAgain ()
 	{
-		Application.AddLevel(9, "Empty", () => { });
-		Application.LoadLevel("Empty");
-		Application.Frame(0);
+		Stage.Empty();
 		GameObject bird = new GameObject("Bird1") { active = false };
 		bird.AddComponent<Collider>();
 		BirdAnimation animation = bird.AddComponent<BirdAnimation>();
@@ -25,7 +23,6 @@ public class PoolTests
 		Ball.myTime = 590;
 		BirdAnimation.scrCnt = 0;
 		Time.time = 0;
-		Time.timeScale = 1;
 
 		Application.Frame(1);
 		GameObject spawned = GameObject.Find("Bird1(Clone)");

@@ -25,7 +25,8 @@ namespace UnityEngine
 		public static void LoadLevel (string name) { pending = name; }
 
 		// One frame of the given seconds: Awake, Start, Update; rigidbodies move; triggers; Destroy; a pending LoadLevel.
-		public static void Frame (float seconds)
+		// True when it loaded a level.
+		public static bool Frame (float seconds)
 		{
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
@@ -46,13 +47,14 @@ namespace UnityEngine
 				scene.Remove(gone as GameObject);
 			destroyed.Clear();
 			Input.EndFrame();
-			if (pending == null) return;
+			if (pending == null) return false;
 			(string name, Action build) level = levels[pending];
 			pending = null;
 			scene.Clear();
 			touching.Clear();
 			loadedLevelName = level.name;
 			level.build();
+			return true;
 		}
 
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
