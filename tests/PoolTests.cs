@@ -32,6 +32,8 @@ public class PoolTests
 		Application.Frame(0.02f);
 		BirdAnimation flying = spawned.GetComponent<BirdAnimation>();
 		flying.Rspeed = -2.5f;
+		Assert.Contains("Object reference not set", Stage.Printed(() => Application.Frame(3)));
+		Assert.True(spawned.active);
 		GameObject ston = new GameObject("Ston") { active = false };
 		ston.AddComponent<Rigidbody>();
 		ston.AddComponent<Collider>();
