@@ -19,16 +19,6 @@ public class GameTests
 		return Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Last(g => g.name == "Bird1(Clone)");
 	}
 
-	// A stone on the target, moved where nothing else flies.
-	static string Hit (GameObject target)
-	{
-		target.transform.position = new Vector3(-13, 20, -45);
-		return Stage.Printed(() =>
-		{
-			Object.Instantiate(Stage.Find<Ball>().ston, target.transform.position, Quaternion.identity);
-			Application.Frame(0.02f);
-		});
-	}
 
 	[Fact]
 	public void AClickOnTheFieldLaunchesAStoneTowardTheAimAndAClickOnAButtonDoesNot ()
@@ -119,7 +109,7 @@ public class GameTests
 		Application.Frame(0.02f);
 		bird.GetComponent<BirdAnimation>().Rspeed = speed;
 		int score = BirdAnimation.scrCnt;
-		Assert.Contains("sound: BirdCry", Hit(bird));
+		Assert.Contains("sound: BirdCry", Stage.Hit(bird));
 		Assert.Equal(score + points, BirdAnimation.scrCnt);
 		Assert.Equal("+" + points, Stage.Text("scoreParticle(Clone)"));
 		Assert.False(bird.active);
@@ -141,7 +131,7 @@ public class GameTests
 		Assert.Equal(helicopters + 2, Count("Heli(Clone)"));
 
 		int score = BirdAnimation.scrCnt;
-		Hit(heli);
+		Stage.Hit(heli);
 		Assert.Equal(score - 100, BirdAnimation.scrCnt);
 		Assert.Equal("-100", Stage.Text("scorePaticle(Clone)"));
 	}
@@ -162,7 +152,7 @@ public class GameTests
 		Assert.Equal(balloons + 2, Count("Ballon1(Clone)"));
 
 		int score = BirdAnimation.scrCnt;
-		Hit(first);
+		Stage.Hit(first);
 		Assert.Equal(score + 500, BirdAnimation.scrCnt);
 		Assert.Equal(balloons + 1, Count("Ballon1(Clone)"));
 		GameObject.Find("Ballon1(Clone)").transform.position = new Vector3(0, 25.5f, -45);
@@ -204,7 +194,7 @@ public class GameTests
 		Application.Frame(0.02f);
 		Assert.Equal(0, Count("Ston(Clone)"));
 
-		Hit((GameObject)Object.Instantiate(Stage.Find<BallonBirth>().ballon, new Vector3(0, 30, -45), Quaternion.identity));
+		Stage.Hit((GameObject)Object.Instantiate(Stage.Find<BallonBirth>().ballon, new Vector3(0, 30, -45), Quaternion.identity));
 		Application.Frame(0.02f);
 		Assert.Equal(0, Count("Ston(Clone)"));
 		Assert.Equal(" 100", ston.GetComponent<BallBehave>().score.text);

@@ -47,6 +47,23 @@ static class Stage
 		return GameObject.Find(name).GetComponent<TextMesh>().text;
 	}
 
+	// A stone on the target, moved where nothing else flies.
+	public static string Hit (GameObject target)
+	{
+		target.transform.position = new Vector3(-13, 20, -45);
+		return Printed(() =>
+		{
+			Object.Instantiate(Find<Ball>().ston, target.transform.position, Quaternion.identity);
+			Application.Frame(0.02f);
+		});
+	}
+
+	// An inactive object that the test clones.
+	public static T Prefab<T> (string name) where T : Component
+	{
+		return new GameObject(name) { active = false }.AddComponent<T>();
+	}
+
 	// What the engine and the scripts print while the action runs.
 	public static string Printed (Action action)
 	{

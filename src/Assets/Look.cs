@@ -121,12 +121,16 @@ Vector3 mousePosition = Input.mousePosition;
 	mousePosition.z = -(transform.position.z - Camera.mainCamera.transform.position.z - 14);
 	Vector3 worldPosition = Camera.mainCamera.ScreenToWorldPoint(mousePosition);
 	Vector3 heading = worldPosition - transform.position;
+	Rigidbody grenade = (Rigidbody)Instantiate(GrenedPrefab, transform.position, transform.rotation);
+	grenade.AddForce(heading*300);
 }
 public void RocketLaunch(){
 Vector3 mousePosition = Input.mousePosition;
 	mousePosition.z = -(transform.position.z - Camera.mainCamera.transform.position.z - 14);
 	Vector3 worldPosition = Camera.mainCamera.ScreenToWorldPoint(mousePosition);
 	Vector3 heading = worldPosition - transform.position;
+	Rigidbody missile = (Rigidbody)Instantiate(MissilePrefab, transform.position, transform.rotation);
+	missile.AddForce(heading*300);
 			
 	AudioSource.PlayClipAtPoint(Rocket,transform.position);
 	

@@ -51,9 +51,10 @@ namespace UnityEngine
 
 	public class AudioSource : Component
 	{
+		// Prints the sound; silent at volume 0.
 		public static void PlayClipAtPoint (AudioClip clip, Vector3 position)
 		{
-			Console.WriteLine("sound: " + clip.name);
+			if (AudioListener.volume > 0) Console.WriteLine("sound: " + clip.name);
 		}
 	}
 }

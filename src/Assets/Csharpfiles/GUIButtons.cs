@@ -33,12 +33,53 @@ public class GUIButtons : MonoBehaviour {
 	{
 		slingPlane.renderer.material.mainTexture = Slingtextures[0];
 		SoundToggle=MainScreen.SoundOnMainScreenBool;
+		AudioListener.volume = SoundToggle ? 1 : 0;
+		Paused = false;
 	}
 
 
 	public void Start ()
 	{
 		Camera.main.aspect = 1.3333334f;
+	}
+
+	public void Update ()
+	{
+		if(Input.GetMouseButtonDown(0))
+		{
+			RaycastHit hit;
+			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+
+			if ( Physics.Raycast(ray, out hit) )
+			{
+				if(hit.collider.name =="PauseButton")
+				{
+					Paused = !Paused;
+					Time.timeScale = Paused ? 0 : 1;
+				}
+				else if(hit.collider.name =="SoundOnScreen")
+				{
+					SoundToggle = !SoundToggle;
+					MainScreen.SoundOnMainScreenBool = SoundToggle;
+					SoundButtonObj.renderer.material.mainTexture = SoundToggle ? SoundbtnTextureOn : SoundbtnTextureOff;
+					AudioListener.volume = SoundToggle ? 1 : 0;
+				}
+				else if(hit.collider.name =="HomeButtonPlay")
+				{
+					Application.LoadLevel(0);
+				}
+				else if(hit.collider.name =="Next")
+				{
+					slingTextureNo = (slingTextureNo + 1) % Slingtextures.Length;
+					slingPlane.renderer.material.mainTexture = Slingtextures[slingTextureNo];
+				}
+				else if(hit.collider.name =="Previous")
+				{
+					slingTextureNo = (slingTextureNo + Slingtextures.Length - 1) % Slingtextures.Length;
+					slingPlane.renderer.material.mainTexture = Slingtextures[slingTextureNo];
+				}
+			}
+		}
 	}
 
 	public void restartLevel ()
