@@ -11,12 +11,30 @@ public class GameTests
 		return Object.FindObjectsOfType(typeof(GameObject)).Count(g => g.name == name);
 	}
 
+	static GameObject Newest (string name)
+	{
+		return Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Last(g => g.name == name);
+	}
+
 	static GameObject SpawnBird ()
 	{
 		Stage.Game();
 		Stage.Find<QTBisdBirth1>().nextBirth = 0;
 		Application.Frame(0);
-		return Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Last(g => g.name == "Bird1(Clone)");
+		return Newest("Bird1(Clone)");
+	}
+
+	// A spawner due at 1 s: its first copy comes then, the next one a period later and not before; the first is returned.
+	static GameObject ComesEvery (float seconds, string name)
+	{
+		int before = Count(name);
+		Application.Frame(1);
+		GameObject first = Newest(name);
+		Application.Frame(seconds - 0.1f);
+		Assert.Equal(before + 1, Count(name));
+		Application.Frame(0.1f);
+		Assert.Equal(before + 2, Count(name));
+		return first;
 	}
 
 
@@ -59,16 +77,10 @@ public class GameTests
 		Stage.Game();
 		Time.time = 0;
 		Stage.Find<QTBisdBirth1>().nextBirth = 1;
-		int birds = Count("Bird1(Clone)");
-		Application.Frame(1);
-		GameObject bird = Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Last(g => g.name == "Bird1(Clone)");
-		Assert.Equal(birds + 1, Count("Bird1(Clone)"));
-		Assert.Equal(10, bird.transform.position.x);
-		Assert.InRange(bird.transform.position.y, -0.4f, 3.37f);
-		Application.Frame(2.9f);
-		Assert.Equal(birds + 1, Count("Bird1(Clone)"));
-		Application.Frame(0.1f);
-		Assert.Equal(birds + 2, Count("Bird1(Clone)"));
+		GameObject first = ComesEvery(3, "Bird1(Clone)");
+		Assert.InRange(first.transform.position.y, -0.4f, 3.37f);
+		Assert.Equal(-45, first.transform.position.z);
+		Assert.Equal(10, Newest("Bird1(Clone)").transform.position.x);
 	}
 
 	[Fact]
@@ -121,14 +133,8 @@ public class GameTests
 		Stage.Game();
 		Time.time = 0;
 		Stage.Find<HeliBirth>().nextBirth = 1;
-		int helicopters = Count("Heli(Clone)");
-		Application.Frame(1);
-		GameObject heli = GameObject.Find("Heli(Clone)");
-		Application.Frame(11.9f);
-		Assert.Equal(helicopters + 1, Count("Heli(Clone)"));
+		GameObject heli = ComesEvery(12, "Heli(Clone)");
 		Assert.True(heli.transform.position.x < 0);
-		Application.Frame(0.1f);
-		Assert.Equal(helicopters + 2, Count("Heli(Clone)"));
 
 		int score = BirdAnimation.scrCnt;
 		Stage.Hit(heli);
@@ -142,22 +148,17 @@ public class GameTests
 		Stage.Game();
 		Time.time = 0;
 		Stage.Find<BallonBirth>().nextBirth = 1;
-		int balloons = Count("Ballon1(Clone)");
-		Application.Frame(1);
-		GameObject first = Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Last(g => g.name == "Ballon1(Clone)");
-		Application.Frame(6.9f);
-		Assert.Equal(balloons + 1, Count("Ballon1(Clone)"));
+		int balloons = Count("Ballon1(Clone)") + 2;
+		GameObject first = ComesEvery(7, "Ballon1(Clone)");
 		Assert.True(first.transform.position.y > -21);
-		Application.Frame(0.1f);
-		Assert.Equal(balloons + 2, Count("Ballon1(Clone)"));
 
 		int score = BirdAnimation.scrCnt;
 		Stage.Hit(first);
 		Assert.Equal(score + 500, BirdAnimation.scrCnt);
-		Assert.Equal(balloons + 1, Count("Ballon1(Clone)"));
+		Assert.Equal(balloons - 1, Count("Ballon1(Clone)"));
 		GameObject.Find("Ballon1(Clone)").transform.position = new Vector3(0, 25.5f, -45);
 		Application.Frame(0.02f);
-		Assert.Equal(balloons, Count("Ballon1(Clone)"));
+		Assert.Equal(balloons - 2, Count("Ballon1(Clone)"));
 	}
 
 	[Fact]
