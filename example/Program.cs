@@ -1,11 +1,11 @@
 // The engine's part, and no more: registers the game's three scenes, made in code with the objects that
 // the scripts look up, loads scene 0, runs frames of 0.02 s and takes typed mouse input.
 using System;
-using Object = UnityEngine.Object;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 public static class Program
 {
@@ -170,7 +170,7 @@ public static class Program
 		Make("QTBisdBirth1", 10, 0, -45).AddComponent<QTBisdBirth1>();
 		Make("HeliBirth", 10, 0, -45).AddComponent<HeliBirth>();
 		GameObject ballon = Prefab("Ballon1", 1);
-		ballon.AddComponent<BallonBehave>();
+		BallonBehave ballonBehave = ballon.AddComponent<BallonBehave>();
 		Make("BallonBirth", 0, -22, -45).AddComponent<BallonBirth>().ballon = ballon;
 		Make("Cloud", 5, 12, -60).AddComponent<CloudOne>();
 		Make("Sun", -15, 14, -60).AddComponent<SunRotate>();
@@ -181,7 +181,7 @@ public static class Program
 		foreach (BirdAnimation bird in prefabs.Take(10).Select(p => p.GetComponent<BirdAnimation>())) bird.tempText = bird.scoreParticle;
 		HelicopterAnimantion heli = prefabs[10].GetComponent<HelicopterAnimantion>();
 		heli.tempText = heli.scorePaticle;
-		ballon.GetComponent<BallonBehave>().tempText = ballon.GetComponent<BallonBehave>().scoreParticle;
+		ballonBehave.tempText = ballonBehave.scoreParticle;
 	}
 
 	static void GameOverScene ()
