@@ -38,9 +38,7 @@ public GameObject bird10;
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone1 = PoolManager.Spawn("Bird1");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone1.transform.position =pos;
@@ -60,9 +58,7 @@ public GameObject bird10;
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone2 = PoolManager.Spawn("Bird2");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone2.transform.position =pos;
@@ -83,9 +79,7 @@ public GameObject bird10;
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone3 = PoolManager.Spawn("Bird3");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone3.transform.position =pos;
@@ -106,9 +100,7 @@ public GameObject bird10;
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone4 = PoolManager.Spawn("Bird4");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone4.transform.position =pos;
@@ -129,9 +121,7 @@ public GameObject bird10;
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone5 = PoolManager.Spawn("Bird7");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone5.transform.position =pos;
@@ -151,9 +141,7 @@ else if (((Ball.myTime)<=300)  && ((Ball.myTime)>240))
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone6 =  PoolManager.Spawn("Bird6");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone6.transform.position =pos;
@@ -173,9 +161,7 @@ else if (((Ball.myTime)<=300)  && ((Ball.myTime)>240))
                 nextBirth = (int)(Time.time + 3);
                	GameObject myBirdClone7 = PoolManager.Spawn("Bird5");
 				                pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone7.transform.position =pos;
@@ -196,9 +182,7 @@ else if (((Ball.myTime)<=300)  && ((Ball.myTime)>240))
                 nextBirth = (int)(Time.time + 3);
                	GameObject myBirdClone8 = PoolManager.Spawn("Bird8");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone8.transform.position =pos;
@@ -218,9 +202,7 @@ else if (((Ball.myTime)<=300)  && ((Ball.myTime)>240))
                 nextBirth = (int)(Time.time + 3);
                	GameObject myBirdClone9 =  PoolManager.Spawn("Bird9");
                 pos = transform.position;
-                pos.x = transform.position.x ;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 			
 				try{		
 				myBirdClone9.transform.position =pos;
@@ -240,9 +222,7 @@ else if (((Ball.myTime)<=300)  && ((Ball.myTime)>240))
                 nextBirth = (int)(Time.time + 3);
                GameObject myBirdClone10 = PoolManager.Spawn("Bird10");
                 pos = transform.position;
-                pos.x = transform.position.x;
 				pos.y = randomHeight;
-				pos.z = transform.position.z;
 				try{		
 				myBirdClone10.transform.position =pos;
 				}
