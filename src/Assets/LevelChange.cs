@@ -68,9 +68,8 @@ Ball.levelCnt=9;
 }else if((Ball.myTime<60)&&(Ball.myTime>=1))
 {
 GameObject.Find("FrontWall").renderer.material.mainTexture = ForthBack;
-float i = 0.08008581f;
 Vector3 levelPosition = GameObject.Find("Level").transform.position;
-levelPosition.x=i;
+levelPosition.x=0.08008581f;
 GameObject.Find("Level").transform.position=levelPosition;
 
 Ball.levelCnt=10;

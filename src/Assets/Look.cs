@@ -55,23 +55,19 @@ return;
 			switch (weponValue){
 		
 		case 0 :
-		Object tex3 = Resources.Load("AssultRifle");
-		weaponUsedImage.texture = (Texture)tex3;		
+		weaponUsedImage.texture = (Texture)Resources.Load("AssultRifle");
 				break;
 		
 		case 1 :
-		Object tex2 = Resources.Load("Grened");
-		weaponUsedImage.texture = (Texture)tex2;	
+		weaponUsedImage.texture = (Texture)Resources.Load("Grened");
 				break;
 				
 		case 2 :
-		Object tex = Resources.Load("RocketLauncher");
-		weaponUsedImage.texture = (Texture)tex;	
+		weaponUsedImage.texture = (Texture)Resources.Load("RocketLauncher");
 			break;
 			
 		case 3 :
-		Object tex1 = Resources.Load("Strom");
-		weaponUsedImage.texture = (Texture)tex1;	
+		weaponUsedImage.texture = (Texture)Resources.Load("Strom");
 				break;
 	}
 	

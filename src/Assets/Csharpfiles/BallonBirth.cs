@@ -27,7 +27,7 @@ public class BallonBirth : MonoBehaviour {
 		if(Time.time >= nextBirth) {
             nextBirth = (int)(Time.time + 7);
             
-			GameObject Ballons = (GameObject)Instantiate(ballon,new Vector3(xPos,transform.position.y+1, transform.position.z),transform.rotation);
+			Instantiate(ballon,new Vector3(xPos,transform.position.y+1, transform.position.z),transform.rotation);
 		}
 	}
 }

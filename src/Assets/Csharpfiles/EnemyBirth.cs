@@ -29,7 +29,7 @@ public class EnemyBirth : MonoBehaviour {
 
 			nextBirth = (int)(Time.time + 2);
 
-			Rigidbody rb = (Rigidbody)Instantiate(enemy, transform.position, transform.rotation);
+			Instantiate(enemy, transform.position, transform.rotation);
 		}
 	}
 
