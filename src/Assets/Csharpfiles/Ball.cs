@@ -51,7 +51,6 @@ public class Ball : MonoBehaviour{
 		if(Time.timeScale != 1)
 			return;
 		
-		bool mybool = true;
 		score.text = ""+ (BirdAnimation.scrCnt);
 
 		Vector3 pos = Input.mousePosition;
@@ -73,7 +72,7 @@ public class Ball : MonoBehaviour{
 			}
 		}
 		
-		if(Input.GetMouseButtonUp(0)  && !GUIButtons.Paused && wrongClick==mybool){
+		if(Input.GetMouseButtonUp(0)  && !GUIButtons.Paused && wrongClick){
 			wrongClick = true;
 			
 			GameObject Clones = (GameObject)Instantiate(ston, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z-0.2f), this.transform.rotation);
@@ -92,7 +91,7 @@ public class Ball : MonoBehaviour{
 			AudioSource.PlayClipAtPoint(Robberclip, this.transform.position);
 		}
 		
-		if(Input.GetKey(KeyCode.Mouse0)  && !GUIButtons.Paused && wrongClick==mybool){
+		if(Input.GetKey(KeyCode.Mouse0)  && !GUIButtons.Paused && wrongClick){
 			
 			Vector3 pos1 = Input.mousePosition;
 			pos1.z = -( this.transform.position.z - Camera.mainCamera.transform.position.z+0.5f);
@@ -102,27 +101,8 @@ public class Ball : MonoBehaviour{
 			sTie2.transform.position= new Vector3(r1.x-0.02f, 0.8544025f, -23.37369f);
 			rubberJoin.transform.position= new Vector3(r1.x, 0.8578395f, -23.37369f);
 			StonOnPosition.transform.position= new Vector3( r1.x ,0.8578395f ,-23.41369f);
-			sTie1.transform.position= new Vector3(r1.x+0.02f, 0.8544025f, -23.37369f);
-			sTie2.transform.position= new Vector3(r1.x-0.02f, 0.8544025f, -23.37369f);
-			rubberJoin.transform.position= new Vector3(r1.x, 0.8578395f, -23.37369f);
-			StonOnPosition.transform.position= new Vector3( r1.x ,0.8578395f ,-23.41369f);
 			
-			float xPos ;
-			xPos  = r.x*4;
-			Vector3 pos2 = target.transform.position;
-			xPos = pos2.x = xPos;
-			target.transform.position = pos2;
-			
-			float yPos;
-			yPos = r.y*4;
-			Vector3 pos3 = target.transform.position;
-			yPos  = pos3.y = yPos;
-			target.transform.position = pos3;
-			
-			int zPos = -45;
-			Vector3 pos4 = target.transform.position;
-			pos4.z = zPos;
-			target.transform.position = pos4;
+			target.transform.position = new Vector3(r.x*4, r.y*4, -45);
 			
 			lineRenderer.SetWidth(0.006f, 0.006f);
 			lineRenderer.SetVertexCount(4);
