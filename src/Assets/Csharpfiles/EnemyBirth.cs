@@ -25,7 +25,7 @@ public class EnemyBirth : MonoBehaviour {
 		if(Time.timeScale != 1)
 			return;
 		
-		if( (Vector3.Distance(transform.position, player.position) <= 10) && (Time.time >= nextBirth) ) {
+		if( (Vector3.Distance(transform.position, player.position) <= mixDist) && (Time.time >= nextBirth) ) {
 
 			nextBirth = (int)(Time.time + 2);
 
