@@ -119,12 +119,12 @@ public GameObject bird10;
 
                     // 3 secs
                 nextBirth = (int)(Time.time + 3);
-               GameObject myBirdClone5 = PoolManager.Spawn("Bird7");
+               GameObject myBirdClone7 = PoolManager.Spawn("Bird7");
                 pos = transform.position;
 				pos.y = randomHeight;
 			
 				try{		
-				myBirdClone5.transform.position =pos;
+				myBirdClone7.transform.position =pos;
 				}
 				catch (Exception e) {
     				// Variable e will contain the thrown object after a catch,
@@ -159,12 +159,12 @@ else if (((Ball.myTime)<=300)  && ((Ball.myTime)>240))
 				if ( Time.time >= nextBirth ) {
                     // 3 secs
                 nextBirth = (int)(Time.time + 3);
-               	GameObject myBirdClone7 = PoolManager.Spawn("Bird5");
+               	GameObject myBirdClone5 = PoolManager.Spawn("Bird5");
 				                pos = transform.position;
 				pos.y = randomHeight;
 			
 				try{		
-				myBirdClone7.transform.position =pos;
+				myBirdClone5.transform.position =pos;
 				}
 				catch (Exception e) {
     				// Variable e will contain the thrown object after a catch,

@@ -75,9 +75,9 @@ public class Ball : MonoBehaviour{
 		if(Input.GetMouseButtonUp(0)  && !GUIButtons.Paused && wrongClick){
 			wrongClick = true;
 			
-			GameObject Clones = (GameObject)Instantiate(ston, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z-0.2f), this.transform.rotation);
+			GameObject stone = (GameObject)Instantiate(ston, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z-0.2f), this.transform.rotation);
 					
-			Clones.rigidbody.AddForce(new Vector3(r.x,r.y,-r.z)*300);
+			stone.rigidbody.AddForce(new Vector3(r.x,r.y,-r.z)*300);
 			sTie1.transform.position= new Vector3(0.02776813f, 0.8554283f, -23.56803f);
 			sTie2.transform.position= new Vector3(-0.01951568f, 0.8550854f, -23.56803f);
 			rubberJoin.transform.position= new Vector3(0.004280498f, 0.8578395f, -23.56204f);

@@ -26,9 +26,9 @@ public class HeliBirth : MonoBehaviour {
 			
 			nextBirth = (int)(Time.time + 12);
 			
-			GameObject HelicopterPool = PoolManager.Spawn("Heli");
+			GameObject helicopter = PoolManager.Spawn("Heli");
 			try{
-			HelicopterPool.transform.position = new Vector3(transform.position.x, yPos, transform.position.z);
+			helicopter.transform.position = new Vector3(transform.position.x, yPos, transform.position.z);
 			}
 			catch(System.Exception e){
 				print (e.Message);
